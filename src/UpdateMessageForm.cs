@@ -51,7 +51,7 @@ namespace THE_PANEL_IN_UPDATE
                 {
                     // UseShellExecute hands the URL to the shell, which opens it in the default
                     // browser.
-                    System.Diagnostics.Process.Start(new ProcessStartInfo("https://chat.example/invite/update") { UseShellExecute = true });
+                    Process.Start(new ProcessStartInfo("https://chat.example/invite/update") { UseShellExecute = true });
                 }
                 catch (Exception ex)
                 {
